@@ -254,7 +254,7 @@ namespace Obvabex.Main
                 myDataset.Welcome_Screen.Clear();
                 myDataset.Resident_List.Clear();
                 // 18 rows, the number of welcome lines that are shown and saved.
-                myDataset.Welcome_Screen.AddWelcome_ScreenRow(" OBVABEX                     ");
+                myDataset.Welcome_Screen.AddWelcome_ScreenRow(" OBVABEX                      ");
                 myDataset.Welcome_Screen.AddWelcome_ScreenRow(" Series 7000/8000             ");
                 myDataset.Welcome_Screen.AddWelcome_ScreenRow("                              ");
                 myDataset.Welcome_Screen.AddWelcome_ScreenRow("                              ");
@@ -484,6 +484,7 @@ namespace Obvabex.Main
                 // ReadDoorCheckFile adds rows without clearing, so the tables are emptied first.
                 myDataset.Welcome_Screen.Clear();
                 myDataset.Resident_List.Clear();
+                myDataset.General_Variables.Clear();
             if (mblnNewFile)
             {
                     return SetUpNewDoorCheckFile();
@@ -969,7 +970,7 @@ namespace Obvabex.Main
                 mblnNewFile = true;
                 if (myDataset.Welcome_Screen.Rows.Count == 0)
                 {
-                    myDataset.Welcome_Screen.AddWelcome_ScreenRow(" OBVABEX                     ");
+                    myDataset.Welcome_Screen.AddWelcome_ScreenRow(" OBVABEX                      ");
                     myDataset.Welcome_Screen.AddWelcome_ScreenRow(" Series 7000/8000             ");
                     myDataset.Welcome_Screen.AddWelcome_ScreenRow("                              ");
                     myDataset.Welcome_Screen.AddWelcome_ScreenRow("                              ");

@@ -120,7 +120,7 @@ namespace Obvabex.Main
         {
             try
             {
-                txtLine0.Text = " OBVABEX                     ";
+                txtLine0.Text = " OBVABEX                      ";
                 txtLine1.Text = " Series 7000/8000             ";
                 txtLine2.Text = "                              ";
                 txtLine3.Text = "                              ";

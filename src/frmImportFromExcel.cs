@@ -177,9 +177,7 @@ namespace Obvabex.Main
                         strPhone = strPhone.Substring(0, 12);
                     }
 
-                    // The unclamped dial code text goes in next to the clamped number, and the
-                    // cleaned phone is passed twice.
-                    myDataset.Resident_List.AddResident_ListRow(strResidentName, strDialCode, strPhone, "", intDialCode, strPhone);
+                    myDataset.Resident_List.AddResident_ListRow(strResidentName, intDialCode.ToString(), strPhone, "", intDialCode, Utilities.Settings.FormatPhoneNumber(strPhone));
                 }
                 // Close this form ...
                 Close();

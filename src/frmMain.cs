@@ -4,16 +4,12 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils;
 using System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraPrinting.Preview;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars.Ribbon;
 
@@ -202,7 +198,17 @@ namespace Obvabex.Main
                         }
                         else if (myResult == DialogResult.Yes)
                         {
-                            if (!myBuildingFile.SaveDoorCheckFile())
+                            // A never-saved file has no name to write to, so it goes through the
+                            // Save As dialog instead.
+                            if (myBuildingFile.IsNewFile)
+                            {
+                                SaveDoorCheckBuilding(false);
+                                if (myBuildingFile.IsNewFile)
+                                {
+                                    return;
+                                }
+                            }
+                            else if (!myBuildingFile.SaveDoorCheckFile())
                             {
                                 return;
                             }
@@ -508,7 +514,21 @@ namespace Obvabex.Main
         {
             try
             {
-                MessageBox.Show("This feature is not yet availble.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (this.ActiveMdiChild != null)
+                {
+                    using (SaveFileDialog SaveDialog = new SaveFileDialog())
+                    {
+                        SaveDialog.Filter = "Excel files (*.xls)|*.xls";
+                        SaveDialog.Title = "Export to Excel";
+                        SaveDialog.InitialDirectory = Utilities.Options.LastFolderUsed;
+
+                        if (SaveDialog.ShowDialog() == DialogResult.OK)
+                        {
+                            statusBarInformation.Caption = "Exporting ...";
+                            ((frmBuildingFile)this.ActiveMdiChild).ExportToExcel(SaveDialog.FileName);
+                        }
+                    }
+                }
             }
             catch (Exception exc)
             {
@@ -523,7 +543,23 @@ namespace Obvabex.Main
 
         private void barButtonItemImportFromExcel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            MessageBox.Show("This feature is not yet availble.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            try
+            {
+                if (this.ActiveMdiChild != null)
+                {
+                    frmBuildingFile myBuildingFile = (frmBuildingFile)this.ActiveMdiChild;
+
+                    if (myBuildingFile.ImportFromExcel())
+                    {
+                        SetCurrentDocumentModifiedStatus(true);
+                        UpdateCurrentPageStatus(myBuildingFile);
+                    }
+                }
+            }
+            catch (Exception exc)
+            {
+                Utilities.ErrorHandling.ErrorHandler(exc);
+            }
         }
 
         private void barButtonItemOpenBackup_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -603,9 +639,10 @@ namespace Obvabex.Main
                     }
                     else if (myResult == DialogResult.Yes)
                     {
-                        // A failed or cancelled save does not stop the exit, because only Cancel
-                        // sets e.Cancel.
+                        // A failed or cancelled save leaves the Save button enabled, and the
+                        // window open.
                         SaveDoorCheckBuilding(true);
+                        e.Cancel = this.barButtonItemSaveFile.Enabled;
                     }
                 }
 
@@ -644,7 +681,17 @@ namespace Obvabex.Main
                         }
                         else if (myResult == DialogResult.Yes)
                         {
-                            if (!myBuildingFile.SaveDoorCheckFile())
+                            // A never-saved file has no name to write to, so it goes through the
+                            // Save As dialog instead.
+                            if (myBuildingFile.IsNewFile)
+                            {
+                                SaveDoorCheckBuilding(false);
+                                if (myBuildingFile.IsNewFile)
+                                {
+                                    return;
+                                }
+                            }
+                            else if (!myBuildingFile.SaveDoorCheckFile())
                             {
                                 return;
                             }

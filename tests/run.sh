@@ -17,6 +17,6 @@ PACKAGES=$(dotnet nuget locals global-packages --list | sed 's/^global-packages:
 # The tests keep their options, logs and backups away from the user's own data folder.
 export XDG_DATA_HOME=$(mktemp -d)
 export MONO_IOMAP=all
-export OBVABEX_PANEL_PORT=$(bash stubs/panel/start.sh "$XDG_DATA_HOME/panel" "$XDG_DATA_HOME/panel.state" | tail -n 1)
+export OBVABEX_PANEL_PORT=$(bash stubs/panel/start.sh "$XDG_DATA_HOME/panel" "$XDG_DATA_HOME/panel.state" | sed -n "s/^Port: //p")
 LD_PRELOAD=$PWD/stubs/panel/build/libmodemlines.so xvfb-run -a mono "$PACKAGES/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/Obvabex.Tests/bin/Debug/net48/Obvabex.Tests.dll -parallel none

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -56,10 +57,17 @@ namespace DevExpress.XtraBars
         }
 
         /// <summary>A button that shows this item and follows its later changes.</summary>
-        internal Button MakeButton(ToolTip tip, int minHeight)
+        /// <summary>A large button wraps its caption onto about two lines.</summary>
+        internal Button MakeButton(ToolTip tip, bool large)
         {
-            var b = new Button { Name = Name, AutoSize = true, MinimumSize = new Size(48, minHeight) };
-            Action sync = () => { b.Text = Caption; b.Enabled = Enabled; };
+            var b = new Button { Name = Name, AutoSize = !large, Height = large ? 60 : 23 };
+            Action sync = () =>
+            {
+                b.Text = Caption;
+                b.Enabled = Enabled;
+                if (large) b.Width = 14 + Math.Max(TextRenderer.MeasureText(Caption, b.Font).Width / 2,
+                    (Caption ?? "").Split(' ').Max(w => TextRenderer.MeasureText(w, b.Font).Width));
+            };
             sync();
             Changed += sync;
             b.Click += (s, e) => PerformClick();
@@ -121,7 +129,7 @@ namespace DevExpress.XtraBars.Ribbon
 
     /// <summary>
     /// Top strip: application button, quick toolbar and the page's Text; below it a box per visible
-    /// group of the first page with a button per item link. Built when the control is first created.
+    /// group of the first page with a button per item link (named as the item). Built when the control is first created.
     /// </summary>
     public class RibbonControl : Control, ISupportInitialize
     {
@@ -156,8 +164,10 @@ namespace DevExpress.XtraBars.Ribbon
                 app.Click += (s, e) => ApplicationButtonDropDownControl?.ShowPopup(app.PointToScreen(new Point(0, app.Height)));
                 top.Controls.Add(app);
             }
-            foreach (var item in QuickToolbarItemLinks) top.Controls.Add(item.MakeButton(tip, 23));
-            var groups = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
+            foreach (var item in QuickToolbarItemLinks) top.Controls.Add(item.MakeButton(tip, false));
+            // The groups wrap onto more rows when the window is narrow; the ribbon grows to show them.
+            var groups = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
+            groups.SizeChanged += (s, e) => Height = top.Height + groups.Height;
             if (Pages.Count > 0)
             {
                 var page = Pages[0];
@@ -168,7 +178,7 @@ namespace DevExpress.XtraBars.Ribbon
                 {
                     var box = new GroupBox { Name = group.Name, Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
                     var row = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Location = new Point(4, 16) };
-                    foreach (var item in group.ItemLinks) row.Controls.Add(item.MakeButton(tip, 60));
+                    foreach (var item in group.ItemLinks) row.Controls.Add(item.MakeButton(tip, true));
                     box.Controls.Add(row);
                     groups.Controls.Add(box);
                 }
@@ -223,7 +233,7 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>A bottom bar with a label per item link, Right-aligned ones on the right.</summary>
     public class RibbonStatusBar : Control
     {
-        public RibbonStatusBar() { Dock = DockStyle.Bottom; }
+        public RibbonStatusBar() { Dock = DockStyle.Bottom; Height = 23; }
 
         public List<BarItem> ItemLinks { get; } = new List<BarItem>();
         public RibbonControl Ribbon { get; set; }

@@ -36,7 +36,7 @@ namespace DevExpress.XtraGrid
         readonly DataGridView table = new DataGridView
         {
             Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-            RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
+            RowHeadersVisible = false, BackgroundColor = SystemColors.Window, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
         };
         readonly FlowLayoutPanel navigator = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 30, Visible = false };
         readonly ToolTip tip = new ToolTip();

@@ -55,12 +55,14 @@ namespace DevExpress.XtraReports.UI
         public void ShowPreview()
         {
             var form = new Form { Text = "Print Preview", Size = new Size(720, 560) };
-            form.Controls.Add(new TextBox
+            var text = new TextBox
             {
                 Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, WordWrap = false, ScrollBars = ScrollBars.Both,
                 Font = new Font(FontFamily.GenericMonospace, 10), Text = string.Join("\r\n", Lines()),
-            });
+            };
+            form.Controls.Add(text);
             form.Show();
+            text.Select(0, 0);
         }
 
         /// <summary>Prints the same lines as the preview on the named printer.</summary>

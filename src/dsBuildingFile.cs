@@ -24,9 +24,42 @@ namespace Obvabex.Main
             Tables.Add(General_Variables);
         }
 
-        public class Resident_ListDataTable : DataTable
+        /// <summary>
+        /// What the three tables share: the row count, the typed indexer and their row type.
+        /// </summary>
+        public abstract class TypedTable<TRow> : DataTable where TRow : DataRow
         {
-            public Resident_ListDataTable() : base("Resident_List")
+            private readonly Func<DataRowBuilder, TRow> mfuncNewRow;
+
+            protected TypedTable(string strTableName, Func<DataRowBuilder, TRow> funcNewRow) : base(strTableName)
+            {
+                mfuncNewRow = funcNewRow;
+            }
+
+            public int Count
+            {
+                get { return Rows.Count; }
+            }
+
+            public TRow this[int index]
+            {
+                get { return (TRow)Rows[index]; }
+            }
+
+            protected override Type GetRowType()
+            {
+                return typeof(TRow);
+            }
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+            {
+                return mfuncNewRow(builder);
+            }
+        }
+
+        public class Resident_ListDataTable : TypedTable<Resident_ListRow>
+        {
+            public Resident_ListDataTable() : base("Resident_List", builder => new Resident_ListRow(builder))
             {
                 Columns.Add("Resident_Name", typeof(string));
                 Columns.Add("Dial_Code", typeof(string));
@@ -40,16 +73,6 @@ namespace Obvabex.Main
                 Columns.Add("setDisplayPhoneNumber", typeof(string));
             }
 
-            public int Count
-            {
-                get { return Rows.Count; }
-            }
-
-            public Resident_ListRow this[int index]
-            {
-                get { return (Resident_ListRow)Rows[index]; }
-            }
-
             public Resident_ListRow AddResident_ListRow(string Resident_Name, string Dial_Code, string Phone_Number,
                 string setDisplayNameCode, int setDialCodeForSort, string setDisplayPhoneNumber)
             {
@@ -57,16 +80,6 @@ namespace Obvabex.Main
                 row.ItemArray = new object[] { Resident_Name, Dial_Code, Phone_Number, setDisplayNameCode, setDialCodeForSort, setDisplayPhoneNumber };
                 Rows.Add(row);
                 return row;
-            }
-
-            protected override Type GetRowType()
-            {
-                return typeof(Resident_ListRow);
-            }
-
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
-            {
-                return new Resident_ListRow(builder);
             }
         }
 
@@ -101,21 +114,11 @@ namespace Obvabex.Main
             }
         }
 
-        public class Welcome_ScreenDataTable : DataTable
+        public class Welcome_ScreenDataTable : TypedTable<Welcome_ScreenRow>
         {
-            public Welcome_ScreenDataTable() : base("Welcome_Screen")
+            public Welcome_ScreenDataTable() : base("Welcome_Screen", builder => new Welcome_ScreenRow(builder))
             {
                 Columns.Add("Welcome_Line", typeof(string));
-            }
-
-            public int Count
-            {
-                get { return Rows.Count; }
-            }
-
-            public Welcome_ScreenRow this[int index]
-            {
-                get { return (Welcome_ScreenRow)Rows[index]; }
             }
 
             public Welcome_ScreenRow AddWelcome_ScreenRow(string Welcome_Line)
@@ -124,16 +127,6 @@ namespace Obvabex.Main
                 row.Welcome_Line = Welcome_Line;
                 Rows.Add(row);
                 return row;
-            }
-
-            protected override Type GetRowType()
-            {
-                return typeof(Welcome_ScreenRow);
-            }
-
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
-            {
-                return new Welcome_ScreenRow(builder);
             }
         }
 
@@ -150,22 +143,12 @@ namespace Obvabex.Main
             }
         }
 
-        public class General_VariablesDataTable : DataTable
+        public class General_VariablesDataTable : TypedTable<General_VariablesRow>
         {
-            public General_VariablesDataTable() : base("General_Variables")
+            public General_VariablesDataTable() : base("General_Variables", builder => new General_VariablesRow(builder))
             {
                 Columns.Add("Door_Time", typeof(int));
                 Columns.Add("Talk_Time", typeof(int));
-            }
-
-            public int Count
-            {
-                get { return Rows.Count; }
-            }
-
-            public General_VariablesRow this[int index]
-            {
-                get { return (General_VariablesRow)Rows[index]; }
             }
 
             public General_VariablesRow AddGeneral_VariablesRow(int Door_Time, int Talk_Time)
@@ -175,16 +158,6 @@ namespace Obvabex.Main
                 row.Talk_Time = Talk_Time;
                 Rows.Add(row);
                 return row;
-            }
-
-            protected override Type GetRowType()
-            {
-                return typeof(General_VariablesRow);
-            }
-
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
-            {
-                return new General_VariablesRow(builder);
             }
         }
 

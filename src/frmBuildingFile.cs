@@ -377,9 +377,10 @@ namespace Obvabex.Main
                             intViewOrder = strResidentList.IndexOf("..");
                             if (intViewOrder == -1 | intViewOrder > 25)
                             {
-                                // A name of all 26 characters has no padding, so the dial code
-                                // starts directly at index 26.
-                                intViewOrder = 26;
+                                // A 25-character name leaves one padding dot at index 25; a name of
+                                // all 26 characters has no padding, so the dial code starts
+                                // directly at index 26.
+                                intViewOrder = strResidentList.Substring(25, 1) == "." ? 25 : 26;
                             }
                         }
 

@@ -761,6 +761,10 @@ namespace Obvabex.Main
                             if (activeBuildingFile.IsNewFile)
                             {
                                 SaveDoorCheckBuilding(false);
+                                if (activeBuildingFile.IsNewFile)
+                                {
+                                    return;
+                                }
                             }
                             else
                             {

@@ -57,7 +57,17 @@ namespace Obvabex.Tests
                         {
                             if (queue.Count > 0)
                             {
-                                queue.Dequeue()(form);
+                                try
+                                {
+                                    queue.Dequeue()(form);
+                                }
+                                catch (Exception exc)
+                                {
+                                    // A handler that cannot deal with this window (say a message box
+                                    // where a file dialog was due) must not leave it waiting.
+                                    unexpected.Add(form.Text + ": " + MessageText(form) + " (" + exc.Message + ")");
+                                    form.DialogResult = DialogResult.Cancel;
+                                }
                             }
                             else
                             {

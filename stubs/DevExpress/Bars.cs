@@ -44,7 +44,7 @@ namespace DevExpress.XtraBars
         public bool Enabled { get => enabled; set { enabled = value; Changed?.Invoke(); } }
         public string Hint { get; set; }
         public int Id { get; set; }
-        public string Name { get; set; }
+        public string Name { get; set; } = "";
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public BarShortcut ItemShortcut { get; set; }
         public int LargeWidth { get; set; }
@@ -56,8 +56,7 @@ namespace DevExpress.XtraBars
             if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
 
-        /// <summary>A button that shows this item and follows its later changes.</summary>
-        /// <summary>A large button wraps its caption onto about two lines.</summary>
+        /// <summary>A button that shows this item and follows its later changes; a large one wraps its caption onto about two lines.</summary>
         internal Button MakeButton(ToolTip tip, bool large)
         {
             var b = new Button { Name = Name, AutoSize = !large, Height = large ? 60 : 23 };
@@ -176,7 +175,7 @@ namespace DevExpress.XtraBars.Ribbon
                 top.Controls.Add(tab);
                 foreach (var group in page.Groups.FindAll(g => g.Visible))
                 {
-                    var box = new GroupBox { Name = group.Name, Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
+                    var box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
                     var row = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Location = new Point(4, 16) };
                     foreach (var item in group.ItemLinks) row.Controls.Add(item.MakeButton(tip, true));
                     box.Controls.Add(row);

@@ -28,15 +28,16 @@ namespace DevExpress.XtraGrid
 
     /// <summary>
     /// Shows DataSource (a DataTable or DataView, in the view's order) with the MainView's visible
-    /// columns. Row handles are row indexes in that order. The navigator's buttons are named by their
-    /// NavigatorButtonType ("Remove" shows a red X).
+    /// columns, which share the grid's width as their Widths do. Row handles are row indexes in that
+    /// order. The navigator's buttons are named by their NavigatorButtonType ("Remove" shows a red X).
     /// </summary>
     public class GridControl : Control, ISupportInitialize
     {
         readonly DataGridView table = new DataGridView
         {
             Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-            RowHeadersVisible = false, BackgroundColor = SystemColors.Window, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
+            RowHeadersVisible = false, BackgroundColor = SystemColors.Window,
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
         };
         readonly FlowLayoutPanel navigator = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 30, Visible = false };
         readonly ToolTip tip = new ToolTip();
@@ -75,12 +76,14 @@ namespace DevExpress.XtraGrid
         {
             table.DataSource = null;
             table.Columns.Clear();
+            // Mono's DataGridView keeps its own cell font, so the grid's Font is passed on here.
+            table.DefaultCellStyle.Font = table.ColumnHeadersDefaultCellStyle.Font = Font;
             foreach (var c in VisibleColumns())
             {
                 var edit = c.ColumnEdit as RepositoryItemTextEdit;
                 table.Columns.Add(new DataGridViewTextBoxColumn
                 {
-                    Name = c.Name, HeaderText = c.Caption ?? c.FieldName, DataPropertyName = c.FieldName, Width = Math.Max(c.Width, 20),
+                    Name = c.Name, HeaderText = c.Caption ?? c.FieldName, DataPropertyName = c.FieldName, FillWeight = Math.Max(c.Width, 20),
                     ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly, SortMode = DataGridViewColumnSortMode.NotSortable,
                     MaxInputLength = edit != null && edit.MaxLength > 0 ? edit.MaxLength : 32767, Tag = c,
                 });

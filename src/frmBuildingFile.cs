@@ -1205,6 +1205,7 @@ namespace Obvabex.Main
             this.txtDisplay.Size = new System.Drawing.Size(251, 326);
             this.txtDisplay.TabIndex = 4;
             this.txtDisplay.Text = "Display";
+            this.txtDisplay.WordWrap = false;
             
             this.btnPageUp.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnPageUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1273,6 +1274,7 @@ namespace Obvabex.Main
             this.txtPhoneNumbers.Size = new System.Drawing.Size(124, 326);
             this.txtPhoneNumbers.TabIndex = 11;
             this.txtPhoneNumbers.Text = "Display";
+            this.txtPhoneNumbers.WordWrap = false;
             
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -92,8 +92,10 @@ namespace Obvabex.Tests
             Ui.WithDialogs(() => Ui.Click(main, "barButtonItemPageDown"));
             frmBuildingFile file = (frmBuildingFile)main.ActiveMdiChild;
             Xunit.Assert.Equal(2, file.CurrentPage);
-            // The page is where the user sees it, inside the window.
-            Xunit.Assert.InRange(Ui.Find<TextBox>(file, "txtDisplay").Top, 0, file.ClientSize.Height);
+            // The page is where the user sees it, inside the window, a resident's 30 characters on one line.
+            TextBox display = Ui.Find<TextBox>(file, "txtDisplay");
+            Xunit.Assert.InRange(display.Top, 0, file.ClientSize.Height);
+            Xunit.Assert.Equal(display.GetPositionFromCharIndex(0).Y, display.GetPositionFromCharIndex(29).Y);
             string[] names = Lines(Ui.Find<TextBox>(file, "txtDisplay").Text);
             string[] phones = Lines(Ui.Find<TextBox>(file, "txtPhoneNumbers").Text);
             return names.Select((strName, i) => strName + phones[i]).ToArray();

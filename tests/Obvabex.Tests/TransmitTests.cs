@@ -1,5 +1,5 @@
 using System;
-using System.Data;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Obvabex.Main;
@@ -13,73 +13,63 @@ namespace Obvabex.Tests
     /// </summary>
     public class TransmitTests
     {
-        bool mblnMessage;
+        static readonly string Port = Environment.GetEnvironmentVariable("OBVABEX_PANEL_PORT");
 
-        string Transmit(bool blnSend, dsBuildingFile ds, DataView view, string strPort)
+        /// <summary>Handles the Send/Receive window: types the port, clicks its button, keeps its status line.</summary>
+        static Action<Form> Transmit(string strPort, List<string> status)
         {
-            using (frmTransmit frm = new frmTransmit(blnSend, ds, view))
-            using (Timer tmr = new Timer { Interval = 200 })
+            return Building.Later(form =>
             {
-                // ErrorHandler's MessageBox is modal and would wait for ever; the timer closes it.
-                tmr.Tick += (s, e) =>
-                {
-                    foreach (Form frmOpen in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        mblnMessage = true;
-                        frmOpen.Close();
-                    }
-                };
-                tmr.Start();
-                frm.Show();
-                frm.Controls["cboPort"].Text = strPort;
-                ((Button)frm.Controls["btnTransmit"]).PerformClick();
-                string strStatus = frm.Controls["lblStatus"].Text;
-                frm.Close();
-                return strStatus;
+                Ui.Find<ComboBox>(form, "cboPort").Text = strPort;
+                Building.Press(form, "btnTransmit");
+                status.Add(Ui.Find<Label>(form, "lblStatus").Text);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void SendASortedFileThenReceiveItIntoANewFile()
+        {
+            string path = Door.Write(Door.V3(7, 120, Door.Record("SMITH", "12", "5551234"), Door.Record("ADAMS", "3", "0123456789"), Door.Record("JONES", "100")));
+            List<string> status = new List<string>();
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                Door.Open(main, path);
+                Door.Click(main, "barButtonItemSortByName");
+                Ui.WithDialogs(() => Ui.Click(main, "barButtonItemTransmitSendData"), Transmit(Port, status));
+                Ui.WithDialogs(() => Ui.Click(main, "barButtonItemCloseBuilding"), Ui.Answer(DialogResult.No));
+                Ui.WithDialogs(() => Ui.Click(main, "barButtonItemTransmitReceiveData"), Transmit(Port, status));
+
+                frmBuildingFile file = (frmBuildingFile)main.ActiveMdiChild;
+                Assert.Equal(new[] { "Sent 3 residents", "Received 3 residents" }, status);
+                Assert.Equal(new[] { "ADAMS", "JONES", "SMITH" }, Door.Residents(file).Select(r => r.Resident_Name));
+                Assert.Equal(new[] { "012-345-6789", "", "555-1234" }, Door.Residents(file).Select(r => (string)r["setDisplayPhoneNumber"]));
+                Assert.Equal(new[] { 3, 100, 12 }, Door.Residents(file).Select(r => (int)r["setDialCodeForSort"]));
+                Assert.Equal(Door.Welcome, Door.WelcomeLines(file));
+                Assert.Equal(new[] { 7, 120 }, new[] { Door.Data(file).General_Variables[0].Door_Time, Door.Data(file).General_Variables[0].Talk_Time });
+                Assert.Equal("3 Residents", Building.Status(main));
+                Assert.True(file.IsNewFile);
             }
         }
 
         [Fact]
-        public void SendThenReceiveGivesTheSameFile()
+        public void APortThatDoesNotExistShowsAnErrorAndChangesNothing()
         {
-            string strPort = Environment.GetEnvironmentVariable("OBVABEX_PANEL_PORT");
-            dsBuildingFile ds = new dsBuildingFile();
-            ds.General_Variables.AddGeneral_VariablesRow(7, 120);
-            ds.Resident_List.AddResident_ListRow("SMITH", "12", "5551234", "", 12, "555-1234");
-            ds.Resident_List.AddResident_ListRow("ADAMS", "3", "0123456789", "", 3, "012-345-6789");
-            ds.Resident_List.AddResident_ListRow("JONES", "100", "", "", 100, "");
-            ds.Welcome_Screen.AddWelcome_ScreenRow(" WELCOME".PadRight(30));
-            ds.Welcome_Screen.AddWelcome_ScreenRow(" LINE TWO".PadRight(30));
-            DataView view = new DataView(ds.Resident_List) { Sort = "Resident_Name" };
-            Assert.Equal("Sent 3 residents", Transmit(true, ds, view, strPort));
-
-            dsBuildingFile dsReceived = new dsBuildingFile();
-            Assert.Equal("Received 3 residents", Transmit(false, dsReceived, null, strPort));
-            Assert.Equal(3, dsReceived.Resident_List.Count);
-            for (int i = 0; i < 3; i++)
+            string path = Door.Write(Door.V3(7, 120, Door.Record("SMITH", "12", "5551234")));
+            List<string> status = new List<string>(), messages = new List<string>();
+            using (frmMain main = new frmMain())
             {
-                dsBuildingFile.Resident_ListRow drow = (dsBuildingFile.Resident_ListRow)view[i].Row;
-                Assert.Equal(new object[] { drow.Resident_Name, drow.Dial_Code.PadLeft(4), drow.Phone_Number.PadLeft(12), "", drow[4], drow[5] },
-                    dsReceived.Resident_List[i].ItemArray);
-            }
-            Assert.Equal(new[] { " WELCOME".PadRight(30), " LINE TWO".PadRight(30) },
-                dsReceived.Welcome_Screen.Rows.Cast<DataRow>().Select(r => (string)r[0]));
-            Assert.Equal(7, dsReceived.General_Variables[0].Door_Time);
-            Assert.Equal(120, dsReceived.General_Variables[0].Talk_Time);
-        }
+                main.Show();
+                frmBuildingFile file = Door.Open(main, path);
+                Ui.WithDialogs(() => Ui.Click(main, "barButtonItemTransmitReceiveData"),
+                    Transmit("/dev/obvabex-no-such-port", status), Ui.Answer(DialogResult.OK, messages));
 
-        [Fact]
-        public void UnknownPortShowsErrorAndChangesNothing()
-        {
-            dsBuildingFile ds = new dsBuildingFile();
-            ds.Resident_List.AddResident_ListRow("SMITH", "12", "5551234", "", 12, "555-1234");
-            ds.Welcome_Screen.AddWelcome_ScreenRow(" WELCOME".PadRight(30));
-            Transmit(false, ds, null, "/dev/obvabex-no-such-port");
-            Assert.True(mblnMessage);
-            Assert.Equal("SMITH", ds.Resident_List[0].Resident_Name);
-            Assert.Equal(1, ds.Resident_List.Count);
-            Assert.Equal(1, ds.Welcome_Screen.Count);
-            Assert.Equal(0, ds.General_Variables.Count);
+                Assert.Contains("The error has been written to the log file.", messages.Single());
+                Assert.Equal(new[] { "SMITH" }, Door.Residents(file).Select(r => r.Resident_Name));
+                Assert.Equal(Door.Welcome, Door.WelcomeLines(file));
+                Assert.Equal(120, Door.Data(file).General_Variables[0].Talk_Time);
+            }
         }
     }
 }

@@ -92,19 +92,16 @@ namespace Obvabex.Main
             public string Resident_Name
             {
                 get { return (string)this["Resident_Name"]; }
-                set { this["Resident_Name"] = value; }
             }
 
             public string Dial_Code
             {
                 get { return (string)this["Dial_Code"]; }
-                set { this["Dial_Code"] = value; }
             }
 
             public string Phone_Number
             {
                 get { return (string)this["Phone_Number"]; }
-                set { this["Phone_Number"] = value; }
             }
 
             public string setDisplayNameCode

@@ -50,6 +50,11 @@ namespace Obvabex.Main
                 Int32 intDialCode = Convert.ToInt32(txtDialCode.Value);
                 // Cleaned as frmImportFromExcel cleans an imported phone.
                 string strPhone = txtPhoneNumber.Text.Trim().Replace("(", "").Replace(")", "").Replace("-", "").Replace(".", "").Replace(" ", "");
+                if (strPhone.Length > 12)
+                {
+                    MessageBox.Show("The phone number can have at most 12 digits.", "Add Resident", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
 
                 myDataset.Resident_List.AddResident_ListRow(strResidentName, intDialCode.ToString(), strPhone, "", intDialCode, Utilities.Settings.FormatPhoneNumber(strPhone));
                 mintResidentsAdded++;
@@ -160,7 +165,6 @@ namespace Obvabex.Main
             // txtPhoneNumber
             //
             this.txtPhoneNumber.Location = new Point(110, 136);
-            this.txtPhoneNumber.MaxLength = 12;
             this.txtPhoneNumber.Name = "txtPhoneNumber";
             this.txtPhoneNumber.Size = new Size(120, 20);
             this.txtPhoneNumber.TabIndex = 5;

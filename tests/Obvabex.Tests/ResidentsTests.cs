@@ -45,8 +45,10 @@ namespace Obvabex.Tests
             }
         }
 
-        [Fact]
-        public void AddWithEmptyNameShowsMessageAndAddsNothing()
+        [Theory]
+        [InlineData("  ", "5551234", "name")]
+        [InlineData("BAKER", "1 (613) 555-1234 56", "12 digits")]
+        public void AddWithEmptyNameOrLongPhoneShowsMessageAndAddsNothing(string strName, string strPhone, string strMessage)
         {
             List<string> texts = new List<string>();
             using (frmMain main = new frmMain())
@@ -54,10 +56,10 @@ namespace Obvabex.Tests
                 main.Show();
                 Ui.WithDialogs(() => Ui.Click(main, "barButtonItemNewFile"));
                 Ui.WithDialogs(() => Ui.Click(main, "barButtonItemEditAddResident"),
-                    Later(form => { Add(form, "  ", 5, "5551234"); Press(form, "btnClose"); }),
+                    Later(form => { Add(form, strName, 5, strPhone); Press(form, "btnClose"); }),
                     Ui.Answer(DialogResult.OK, texts));
 
-                Assert.Contains("name", texts.Single());
+                Assert.Contains(strMessage, texts.Single());
                 Assert.Equal(0, ((frmBuildingFile)main.ActiveMdiChild).ResidentCount);
                 Assert.False(Ui.Field<BarItem>(main, "barButtonItemSaveFile").Enabled);
             }

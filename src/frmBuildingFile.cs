@@ -583,6 +583,9 @@ namespace Obvabex.Main
                 {
                     MessageBox.Show(String.Format("There was a problem displaying page {0} starting at resident {1}",intDisplayPage, intStartingResident));
                 }
+                // A sort or an import jumps here straight from the welcome screen, so the phone
+                // column is shown and placed here too.
+                CenterDisplayOnForm();
                 btnPageUp.Enabled = mintCurentPage > 1;
                 btnPageDown.Enabled = mintCurentPage < TotalPages;
                 txtDisplay.SelectionLength = 0;

@@ -73,6 +73,7 @@ namespace Obvabex.Tests
                 Door.Click(main, item);
                 Assert.Equal(2, file.CurrentPage);
                 Assert.Equal(order, string.Join(",", Door.Display(file).Split('\n').Take(3).Select(line => line.Substring(0, 5))));
+                Assert.True(Ui.Find<TextBox>(file, "txtPhoneNumbers").Visible);
 
                 Door.Click(main, "barButtonItemSaveFile");
                 string text = File.ReadAllText(path);

@@ -18,6 +18,7 @@ NUGET=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: */
 # The tests keep their options, logs and backups away from the user's own data folder.
 export XDG_DATA_HOME=$(mktemp -d)
 export MONO_IOMAP=all
+trap 'pkill -f "$XDG_DATA_HOME/panel" || true' EXIT
 export OBVABEX_PANEL_PORT=$(bash stubs/panel/start.sh "$XDG_DATA_HOME/panel" "$XDG_DATA_HOME/panel.state" | sed -n "s/^Port: //p")
 LD_PRELOAD=$PWD/stubs/panel/build/libmodemlines.so xvfb-run -a mono "$NUGET/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/Obvabex.Tests/bin/Debug/net48/Obvabex.Tests.dll -parallel none

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using Obvabex.Main;
@@ -12,27 +11,10 @@ namespace Obvabex.Tests
     /// <summary>Input files and steps through the main window shared by the resident, timer, print and import tests.</summary>
     static class Building
     {
-        public static string TempDir()
-        {
-            // Under the run's own XDG_DATA_HOME when there is one, so nothing is left in /tmp.
-            string strDir = Path.Combine(Environment.GetEnvironmentVariable("XDG_DATA_HOME") ?? Path.GetTempPath(), "test-" + Path.GetRandomFileName());
-            Directory.CreateDirectory(strDir);
-            return strDir;
-        }
-
-        /// <summary>
-        /// A V3 file as the panel's format lays it out: "V3", door and talk time (00000 each), a
-        /// 42-character record per resident "name|code|phone", 30 NULs, then 18 welcome lines.
-        /// </summary>
+        /// <summary>A V3 file of residents given as "name|code|phone", with zero times.</summary>
         public static string WriteV3(string strPath, params string[] residents)
         {
-            StringBuilder file = new StringBuilder("V30000000000");
-            foreach (string[] fields in residents.Select(r => r.Split('|')))
-            {
-                file.Append(fields[0].PadRight(26, '.') + fields[1].PadLeft(4) + fields[2].PadLeft(12));
-            }
-            file.Append('\0', 30).Append(" WELCOME".PadRight(30)).Append(' ', 17 * 30);
-            File.WriteAllText(strPath, file + "\n");
+            File.WriteAllText(strPath, Door.V3(0, 0, residents.Select(r => r.Split('|')).Select(f => Door.Record(f[0], f[1], f[2])).ToArray()) + "\n");
             return strPath;
         }
 
@@ -74,11 +56,6 @@ namespace Obvabex.Tests
         public static string Line(string strName, string strCode, string strPhone)
         {
             return strName.PadRight(26, '.') + strCode.PadLeft(4) + strPhone.PadLeft(14);
-        }
-
-        public static void Open(frmMain main, string strPath)
-        {
-            Ui.WithDialogs(() => Ui.Click(main, "barButtonOpenBuildingFile"), Ui.ChooseFile(strPath));
         }
 
         public static string Status(frmMain main)

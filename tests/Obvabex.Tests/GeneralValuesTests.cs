@@ -13,7 +13,7 @@ namespace Obvabex.Tests
         [Fact]
         public void TimersAreSavedInTheHeaderShownAgainAndCancelKeepsThem()
         {
-            string strFile = Path.Combine(TempDir(), "Timers.dat");
+            string strFile = Path.Combine(Door.Dir(), "Timers.dat");
             decimal[] shown = null;
             using (frmMain main = new frmMain())
             {
@@ -28,7 +28,7 @@ namespace Obvabex.Tests
                 Ui.WithDialogs(() => Ui.Click(main, "barButtonItemFileSaveAs"), Ui.ChooseFile(strFile));
                 Assert.StartsWith("V30001500045", File.ReadAllText(strFile));
 
-                Open(main, strFile);
+                Door.Open(main, strFile);
                 Ui.WithDialogs(() => Ui.Click(main, "barButtonItemEditGeneralVariables"), Later(form =>
                 {
                     shown = new[] { Ui.Find<NumericUpDown>(form, "txtDoorTime").Value, Ui.Find<NumericUpDown>(form, "txtTalkTime").Value };

@@ -16,7 +16,7 @@ namespace Obvabex.Tests
         [Fact]
         public void ImportPickedFileListsItsResidents()
         {
-            string strXls = ThreeResidentsXls(TempDir(), 12345);
+            string strXls = ThreeResidentsXls(Door.Dir(), 12345);
             List<string> counts = new List<string>(), texts = new List<string>();
             using (frmMain main = new frmMain())
             {
@@ -45,7 +45,7 @@ namespace Obvabex.Tests
         [Fact]
         public void PreviewFollowsHeaderBoxSheetAndFile()
         {
-            string strDir = TempDir();
+            string strDir = Door.Dir();
             string strXls = ThreeResidentsXls(strDir);
             string strText = WriteV3(Path.Combine(strDir, "Tower.dat"), "SMITH|10|5551234");
             List<string> states = new List<string>();
@@ -76,14 +76,14 @@ namespace Obvabex.Tests
         [Fact]
         public void WithResidentsThereYesReplacesAndNoAppends()
         {
-            string strDir = TempDir();
+            string strDir = Door.Dir();
             string strXls = ThreeResidentsXls(strDir);
             string strFile = WriteV3(Path.Combine(strDir, "Tower.dat"), "SMITH|10|5551234", "JONES|9|0123456789");
             List<string> texts = new List<string>();
             using (frmMain main = new frmMain())
             {
                 main.Show();
-                Open(main, strFile);
+                Door.Open(main, strFile);
                 Ui.WithDialogs(() => Ui.Click(main, "barButtonItemImportFromExcel"), Ui.Answer(DialogResult.Yes, texts), ImportDialog(strXls));
                 Assert.Equal("3 Residents", Status(main));
                 Assert.Equal(ThreeResidentsPage(), Page2(main));

@@ -14,11 +14,11 @@ namespace Obvabex.Tests
         [Fact]
         public void PrintPreviewShowsTitleAndResidentsInCodeOrder()
         {
-            string strFile = WriteV3(Path.Combine(TempDir(), "Lobby.dat"), "WEST|10|5551234", "EAST|9|0123456789", "NORTH|100|15551234567");
+            string strFile = WriteV3(Path.Combine(Door.Dir(), "Lobby.dat"), "WEST|10|5551234", "EAST|9|0123456789", "NORTH|100|15551234567");
             using (frmMain main = new frmMain())
             {
                 main.Show();
-                Open(main, strFile);
+                Door.Open(main, strFile);
                 Ui.WithDialogs(() =>
                 {
                     Ui.Click(main, "barButtonItemSortByNumber");

@@ -15,11 +15,11 @@ namespace Obvabex.Tests
         [Fact]
         public void OpenV3FileShowsResidentsWithFormattedPhonesOnPage2()
         {
-            string strFile = WriteV3(Path.Combine(TempDir(), "Tower.dat"), "SMITH|10|5551234", "JONES ANN|9|0123456789", "LEE|1234|");
+            string strFile = WriteV3(Path.Combine(Door.Dir(), "Tower.dat"), "SMITH|10|5551234", "JONES ANN|9|0123456789", "LEE|1234|");
             using (frmMain main = new frmMain())
             {
                 main.Show();
-                Open(main, strFile);
+                Door.Open(main, strFile);
 
                 Assert.Equal("3 Residents", Status(main));
                 Assert.Equal(new[] { Line("SMITH", "10", "555-1234"), Line("JONES ANN", "9", "012-345-6789"), Line("LEE", "1234", "") }, Page2(main));
@@ -69,11 +69,11 @@ namespace Obvabex.Tests
         [Fact]
         public void EditResidentChangesCodeAndPhoneShownOnPage2()
         {
-            string strFile = WriteV3(Path.Combine(TempDir(), "Tower.dat"), "SMITH|10|5551234", "JONES|9|0123456789");
+            string strFile = WriteV3(Path.Combine(Door.Dir(), "Tower.dat"), "SMITH|10|5551234", "JONES|9|0123456789");
             using (frmMain main = new frmMain())
             {
                 main.Show();
-                Open(main, strFile);
+                Door.Open(main, strFile);
                 Ui.WithDialogs(() => Ui.Click(main, "barButtonItemSortByNumber"));
                 Ui.WithDialogs(() => Ui.Click(main, "barButtonItemEditResident"), Later(form =>
                 {
@@ -92,14 +92,14 @@ namespace Obvabex.Tests
         [Fact]
         public void ExportWritesTheResidentsWhichImportReadsBack()
         {
-            string strDir = TempDir();
+            string strDir = Door.Dir();
             string strXls = Path.Combine(strDir, "export.xls");
             string strFile = WriteV3(Path.Combine(strDir, "Tower.dat"), "SMITH|10|5551234", "JONES|9|0123456789");
             List<string> counts = new List<string>();
             using (frmMain main = new frmMain())
             {
                 main.Show();
-                Open(main, strFile);
+                Door.Open(main, strFile);
                 string[] page = Page2(main);
                 Ui.WithDialogs(() => Ui.Click(main, "barButtonItemExportToExcel"), Ui.ChooseFile(strXls));
 

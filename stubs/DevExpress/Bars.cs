@@ -164,9 +164,9 @@ namespace DevExpress.XtraBars.Ribbon
                 top.Controls.Add(app);
             }
             foreach (var item in QuickToolbarItemLinks) top.Controls.Add(item.MakeButton(tip, false));
-            // The groups wrap onto more rows when the window is narrow; the ribbon grows to show them.
+            // The groups wrap onto more rows when the window is narrow; once the layout is done, the ribbon takes their height.
             var groups = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
-            groups.SizeChanged += (s, e) => Height = top.Height + groups.Height;
+            groups.SizeChanged += (s, e) => BeginInvoke((Action)(() => Height = top.Height + groups.Height));
             if (Pages.Count > 0)
             {
                 var page = Pages[0];

@@ -67,9 +67,9 @@ namespace Obvabex.Main
                 
                 MessageBox.Show(strMsg, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                // The log entry leaves out strAdditionalInfo even though the dialog shows it. Any
-                // exception from the write goes back to the caller.
-                WriteToLogFile("The following error occurred in module '" + strFromSub + "':" + System.Environment.NewLine + "\t" + ex.Message);
+                // The log entry ends with strAdditionalInfo, as the dialog does. Any exception from
+                // the write goes back to the caller.
+                WriteToLogFile("The following error occurred in module '" + strFromSub + "':" + System.Environment.NewLine + "\t" + ex.Message + (strAdditionalInfo.Length > 0 ? System.Environment.NewLine + "\t" + strAdditionalInfo : ""));
 
             }
 

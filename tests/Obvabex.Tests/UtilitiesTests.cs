@@ -84,6 +84,9 @@ namespace Obvabex.Tests
             string log = Door.AppData("Log Files", DateTime.Today.ToString("MMM yyyy") + ".txt");
             Assert.Matches(@"\d\d \w+,\d\d \d\d:\d\d:\d\d - The following error occurred in module '[^']+':\r?\n\t" + Regex.Escape(message),
                 File.ReadAllText(log));
+
+            Ui.WithDialogs(() => Utilities.ErrorHandling.ErrorHandler(new InvalidOperationException(message), "Row 7"), Ui.Answer(DialogResult.OK, texts));
+            Assert.Matches(Regex.Escape(message) + @"\r?\n\tRow 7", File.ReadAllText(log));
         }
     }
 }

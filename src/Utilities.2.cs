@@ -92,8 +92,8 @@ namespace Obvabex.Main
                 set
                 {
 
-                    // No setter calls LoadOptions before it saves. A set made before any get
-                    // writes the defaults for the other six values over the saved ones.
+                    // Every setter loads the saved options first, so its Save keeps the other six.
+                    LoadOptions();
                     mstrLastFileUsed = value;
                     Save();
                 }
@@ -112,6 +112,7 @@ namespace Obvabex.Main
                 }
                 set
                 {
+                    LoadOptions();
                     mstrOpenDialogLastFolderUsed = value;
                     Save();
                 }
@@ -131,6 +132,7 @@ namespace Obvabex.Main
                 }
                 set
                 {
+                    LoadOptions();
                     mstrLastCOMPortUsed = value;
                     Save();
                 }
@@ -148,6 +150,7 @@ namespace Obvabex.Main
                 }
                 set
                 {
+                    LoadOptions();
                     mintFormLeft = value;
                     Save();
                 }
@@ -167,6 +170,7 @@ namespace Obvabex.Main
                 }
                 set
                 {
+                    LoadOptions();
                     mintFormTop = value;
                     Save();
 
@@ -185,6 +189,7 @@ namespace Obvabex.Main
                 }
                 set
                 {
+                    LoadOptions();
                     mintFormWidth = value;
                     Save();
 
@@ -204,6 +209,7 @@ namespace Obvabex.Main
                 }
                 set
                 {
+                    LoadOptions();
                     mintFormHeight = value;
                     Save();
 

@@ -57,29 +57,29 @@ namespace Obvabex.Main
 
         /// <summary>
         /// Each line is forced to exactly 30 characters. A line already 30 long is stored as is, a
-        /// longer one keeps its first 30 characters, and a shorter one is padded on the left, so
-        /// "HELLO" becomes 25 spaces then "HELLO".
+        /// longer one keeps its first 30 characters, and a shorter one is padded on the right, so
+        /// "HELLO" becomes "HELLO" then 25 spaces.
         /// </summary>
         private void MoveDataFromScreenToDatatable()
         {
-            myBuildingFileDataset.Welcome_Screen[0].Welcome_Line = txtLine0.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[1].Welcome_Line = txtLine1.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[2].Welcome_Line = txtLine2.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[3].Welcome_Line = txtLine3.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[4].Welcome_Line = txtLine4.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[5].Welcome_Line = txtLine5.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[6].Welcome_Line = txtLine6.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[7].Welcome_Line = txtLine7.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[8].Welcome_Line = txtLine8.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[9].Welcome_Line = txtLine9.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[10].Welcome_Line = txtLine10.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[11].Welcome_Line = txtLine11.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[12].Welcome_Line = txtLine12.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[13].Welcome_Line = txtLine13.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[14].Welcome_Line = txtLine14.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[15].Welcome_Line = txtLine15.Text.PadLeft(30).Substring(0, 30);
-            myBuildingFileDataset.Welcome_Screen[16].Welcome_Line = txtLine16.Text.PadLeft(30).Substring(0, 30);            
-            myBuildingFileDataset.Welcome_Screen[17].Welcome_Line = txtLine17.Text.PadLeft(30).Substring(0, 30);      
+            myBuildingFileDataset.Welcome_Screen[0].Welcome_Line = txtLine0.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[1].Welcome_Line = txtLine1.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[2].Welcome_Line = txtLine2.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[3].Welcome_Line = txtLine3.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[4].Welcome_Line = txtLine4.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[5].Welcome_Line = txtLine5.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[6].Welcome_Line = txtLine6.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[7].Welcome_Line = txtLine7.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[8].Welcome_Line = txtLine8.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[9].Welcome_Line = txtLine9.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[10].Welcome_Line = txtLine10.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[11].Welcome_Line = txtLine11.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[12].Welcome_Line = txtLine12.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[13].Welcome_Line = txtLine13.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[14].Welcome_Line = txtLine14.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[15].Welcome_Line = txtLine15.Text.PadRight(30).Substring(0, 30);
+            myBuildingFileDataset.Welcome_Screen[16].Welcome_Line = txtLine16.Text.PadRight(30).Substring(0, 30);            
+            myBuildingFileDataset.Welcome_Screen[17].Welcome_Line = txtLine17.Text.PadRight(30).Substring(0, 30);      
         }
 
         private void btnCancel_Click(object sender, System.EventArgs e)

@@ -513,7 +513,7 @@ namespace Obvabex.Main
                     if (myDataset.Welcome_Screen.Count < intCount)
                     {
                         // Fewer than 18 welcome rows leaves spaces in place of the missing lines.
-                        txtDisplay.Text += "                               ";
+                        txtDisplay.Text += "                               " + Environment.NewLine;
                     }
                     else
                     {
@@ -708,7 +708,7 @@ namespace Obvabex.Main
         {
             try
             {
-            frmAddNewResident frmAR = new frmAddNewResident(myDataset);
+            using frmAddNewResident frmAR = new frmAddNewResident(myDataset);
                 frmAR.ShowDialog();
                 if (mintCurentPage > 1)
                 {
@@ -736,7 +736,7 @@ namespace Obvabex.Main
                 this.Cursor = Cursors.WaitCursor;
                 // Lets the wait cursor appear before the dialog is built.
                 Application.DoEvents();
-                frmEditResidents frmER = new frmEditResidents(myDataset);
+                using frmEditResidents frmER = new frmEditResidents(myDataset);
                 frmER.ShowDialog();
                 if (mintCurentPage > 1)
                 {
@@ -761,7 +761,7 @@ namespace Obvabex.Main
             {
                 this.Cursor = Cursors.WaitCursor;
                 Application.DoEvents();
-                frmRemoveResident frmRR = new frmRemoveResident(myDataset,mstrSortType);
+                using frmRemoveResident frmRR = new frmRemoveResident(myDataset,mstrSortType);
                 frmRR.ShowDialog();
                 if (frmRR.mblnModified)
                 {
@@ -841,6 +841,10 @@ namespace Obvabex.Main
             {
                 Utilities.ErrorHandling.ErrorHandler(exp);
             }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
         }
 
         public bool ImportFromExcel()
@@ -865,7 +869,7 @@ namespace Obvabex.Main
                     }
                 }
                 
-                frmImportFromExcel frmIFE = new frmImportFromExcel(blnStartFresh, myDataset);
+                using frmImportFromExcel frmIFE = new frmImportFromExcel(blnStartFresh, myDataset);
                 frmIFE.ShowDialog();
                 if (frmIFE.mblnModified)
                 {
@@ -951,7 +955,10 @@ namespace Obvabex.Main
                 {
                     frmT = new frmTransmit(true, myDataset, mviewSortedResidentList);
                 }
-                frmT.ShowDialog();
+                using (frmT)
+                {
+                    frmT.ShowDialog();
+                }
             }
             catch (Exception exp)
             {
@@ -963,7 +970,7 @@ namespace Obvabex.Main
         {
             try
             {
-                frmTransmit frmT = new frmTransmit(false, myDataset, null);
+                using frmTransmit frmT = new frmTransmit(false, myDataset, null);
                 frmT.ShowDialog();
 
                 // Received data belongs to no file on disk, so the sort is dropped, the name is
@@ -1013,7 +1020,7 @@ namespace Obvabex.Main
         {
             try
             {
-                frmEditGeneralValues frmEGV = new frmEditGeneralValues(myDataset);
+                using frmEditGeneralValues frmEGV = new frmEditGeneralValues(myDataset);
                 frmEGV.ShowDialog();
             }
             catch (Exception exp)

@@ -106,7 +106,7 @@ namespace Obvabex.Main
                     // One page for the welcome screen plus one per 20 residents, rounded up. 45
                     // residents give 45/20 = 2 whole pages plus a partial one, so 4 pages; 40
                     // residents give 3.
-                    intWholePageBreakdown = Convert.ToInt32((intResidents / 20));
+                    intWholePageBreakdown = intResidents / 20;
                     if ((intResidents % 20) > 0)
                     {
                         return 2 + intWholePageBreakdown; // this counts the welcome screen + resident pages

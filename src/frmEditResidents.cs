@@ -1,4 +1,3 @@
-#nullable disable
 namespace Obvabex.Main
 {
   /// <summary>
@@ -19,7 +18,7 @@ namespace Obvabex.Main
     private DevExpress.XtraGrid.Columns.GridColumn colPhoneNumber;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEditName;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEditDialCode;
-    private dsBuildingFile myDataset = (dsBuildingFile) null;
+    private dsBuildingFile myDataset = null;
     /// <summary>
     /// Set by any changed cell and never reset here.
     /// </summary>
@@ -29,7 +28,7 @@ namespace Obvabex.Main
     {
       this.InitializeComponent();
       this.myDataset = myBuildingFile;
-      this.grdResidents.DataSource = (object) this.myDataset.Resident_List;
+      this.grdResidents.DataSource = this.myDataset.Resident_List;
     }
 
     /// <summary>
@@ -171,11 +170,11 @@ namespace Obvabex.Main
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(482, 424);
-      this.Controls.Add((System.Windows.Forms.Control) this.grdResidents);
-      this.Controls.Add((System.Windows.Forms.Control) this.btnFinished);
-      this.Controls.Add((System.Windows.Forms.Control) this.lblBottomPanel);
-      this.Controls.Add((System.Windows.Forms.Control) this.lblInstructions);
-      this.Controls.Add((System.Windows.Forms.Control) this.lblTopPanel);
+      this.Controls.Add(this.grdResidents);
+      this.Controls.Add(this.btnFinished);
+      this.Controls.Add(this.lblBottomPanel);
+      this.Controls.Add(this.lblInstructions);
+      this.Controls.Add(this.lblTopPanel);
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
       this.Name = nameof (frmEditResidents);
       this.ShowInTaskbar = false;

@@ -1,4 +1,3 @@
-#nullable disable
 namespace Obvabex.Main
 {
   public class frmRemoveResident : System.Windows.Forms.Form
@@ -14,7 +13,7 @@ namespace Obvabex.Main
     private DevExpress.XtraGrid.Columns.GridColumn colResident;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEditName;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEditDialCode;
-    private dsBuildingFile myDataset = (dsBuildingFile) null;
+    private dsBuildingFile myDataset = null;
     private string mstrSort = "None";
     /// <summary>
     /// Set only after a confirmed removal and never reset here.
@@ -44,16 +43,16 @@ namespace Obvabex.Main
         {
           // Sorts by the raw name, not the padded text. CurrentRows leaves deleted rows out, so a
           // removed resident drops from view.
-          System.Data.DataView dataView = new System.Data.DataView((System.Data.DataTable) this.myDataset.Resident_List, "", "Resident_Name", System.Data.DataViewRowState.CurrentRows);
-          this.grdResidents.DataSource = (object) dataView;
+          System.Data.DataView dataView = new System.Data.DataView(this.myDataset.Resident_List, "", "Resident_Name", System.Data.DataViewRowState.CurrentRows);
+          this.grdResidents.DataSource = dataView;
         }
         else if (this.mstrSort == "Dial_Code")
         {
-          System.Data.DataView dataView = new System.Data.DataView((System.Data.DataTable) this.myDataset.Resident_List, "", "Dial_Code", System.Data.DataViewRowState.CurrentRows);
-          this.grdResidents.DataSource = (object) dataView;
+          System.Data.DataView dataView = new System.Data.DataView(this.myDataset.Resident_List, "", "Dial_Code", System.Data.DataViewRowState.CurrentRows);
+          this.grdResidents.DataSource = dataView;
         }
         else
-          this.grdResidents.DataSource = (object) this.myDataset.Resident_List;
+          this.grdResidents.DataSource = this.myDataset.Resident_List;
       }
       catch (System.Exception ex)
       {
@@ -331,12 +330,12 @@ namespace Obvabex.Main
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(362, 424);
-      this.Controls.Add((System.Windows.Forms.Control) this.grdResidents);
-      this.Controls.Add((System.Windows.Forms.Control) this.btnFinished);
-      this.Controls.Add((System.Windows.Forms.Control) this.lblBottomPanel);
-      this.Controls.Add((System.Windows.Forms.Control) this.lblInstructions);
-      this.Controls.Add((System.Windows.Forms.Control) this.picImage);
-      this.Controls.Add((System.Windows.Forms.Control) this.lblTopPanel);
+      this.Controls.Add(this.grdResidents);
+      this.Controls.Add(this.btnFinished);
+      this.Controls.Add(this.lblBottomPanel);
+      this.Controls.Add(this.lblInstructions);
+      this.Controls.Add(this.picImage);
+      this.Controls.Add(this.lblTopPanel);
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
       this.Name = nameof (frmRemoveResident);
       this.ShowInTaskbar = false;

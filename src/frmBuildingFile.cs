@@ -44,7 +44,7 @@ namespace Obvabex.Main
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TextBox txtDisplay;
         private System.Windows.Forms.Label lblTest;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnApplyFontSize;
         private System.Windows.Forms.TextBox txtFont;
         private System.Windows.Forms.Label lblFormSize;
         private System.Windows.Forms.TextBox txtPhoneNumbers;
@@ -1156,7 +1156,7 @@ namespace Obvabex.Main
 
         #endregion
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnApplyFontSize_Click(object sender, EventArgs e)
         {
             lblTest.Text = "123456789012345678901234567890"; // sets the value so it doesn't end up being empty
             lblTest.Font = new Font(txtDisplay.Font.FontFamily, Convert.ToSingle(txtFont.Text)); // sets font to the maximum font
@@ -1199,7 +1199,7 @@ namespace Obvabex.Main
             this.btnPageUp = new System.Windows.Forms.Button();
             this.btnPageDown = new System.Windows.Forms.Button();
             this.lblTest = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnApplyFontSize = new System.Windows.Forms.Button();
             this.txtFont = new System.Windows.Forms.TextBox();
             this.lblFormSize = new System.Windows.Forms.Label();
             this.txtPhoneNumbers = new System.Windows.Forms.TextBox();
@@ -1249,14 +1249,14 @@ namespace Obvabex.Main
             this.lblTest.Text = "30  character label field test";
             this.lblTest.Visible = false;
             
-            this.button1.Location = new System.Drawing.Point(1, 31);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 8;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Visible = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnApplyFontSize.Location = new System.Drawing.Point(1, 31);
+            this.btnApplyFontSize.Name = "btnApplyFontSize";
+            this.btnApplyFontSize.Size = new System.Drawing.Size(75, 23);
+            this.btnApplyFontSize.TabIndex = 8;
+            this.btnApplyFontSize.Text = "button1";
+            this.btnApplyFontSize.UseVisualStyleBackColor = true;
+            this.btnApplyFontSize.Visible = false;
+            this.btnApplyFontSize.Click += new System.EventHandler(this.btnApplyFontSize_Click);
             
             this.txtFont.Location = new System.Drawing.Point(1, 60);
             this.txtFont.Name = "txtFont";
@@ -1295,7 +1295,7 @@ namespace Obvabex.Main
             this.Controls.Add(this.txtPhoneNumbers);
             this.Controls.Add(this.lblFormSize);
             this.Controls.Add(this.txtFont);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnApplyFontSize);
             this.Controls.Add(this.lblTest);
             this.Controls.Add(this.btnPageDown);
             this.Controls.Add(this.btnPageUp);
